@@ -15,7 +15,7 @@ public class PlayerMovement : MonoBehaviour
         PlayerPrefs.SetString("finalscore", "0");
     }
 
-    void FixedUpdate()
+    void Update()
     {
         // if touch (at least one)
         if (Input.touchCount > 0)

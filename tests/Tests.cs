@@ -67,7 +67,7 @@ public class Tests
         PlayerPrefs.SetInt("highscore", highscore);
         Run("click Game01", "wait 1", "touch began 540 110");
         Vector2 enemy = Find<Movement_Enemy01>().transform.position;
-        Assert.Equal("03_GameOver", Run($"touch moved {540 + 100 * enemy.x} {960 + 100 * enemy.y}", "touch ended 0 0"));
+        Assert.Equal("03_GameOver", Run($"touch moved {540 + 100 * enemy.x} {960 + 100 * enemy.y}", "wait 0.04"));
         Assert.Equal(("10", shownHighscore), (Find<GameOver>().pointsText.text, Find<GameOver>().highscoreText.text));
     }
 }
