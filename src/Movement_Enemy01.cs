@@ -43,10 +43,10 @@ public class Movement_Enemy01 : MonoBehaviour
     {
         // The integer Range excludes the maximum, so targets fall in minX..maxX-1 and
         // minY..maxY-1.
-        int xTarrget = UnityEngine.Random.Range(minX, maxX);
+        int xTarget = UnityEngine.Random.Range(minX, maxX);
         int yTarget = UnityEngine.Random.Range(minY, maxY);
 
-        return new Vector2Int(xTarrget, yTarget); 
+        return new Vector2Int(xTarget, yTarget); 
     }
 
     float GetDifficultyPercentage()
