@@ -47,8 +47,8 @@ public class PlayerMovement : MonoBehaviour
                 }
             }
 
-            // if touch phase is ened
-            else if ((touch.phase == TouchPhase.Ended))
+            // if touch phase is ended
+            else if (touch.phase == TouchPhase.Ended)
             {
                 moveAllowed = false;
             }
